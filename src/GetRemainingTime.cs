@@ -6,16 +6,16 @@ using Slate;
 
 namespace HutongGames.PlayMaker.Slate
 {
-    [TooltipAttribute("Get and save the remaining time of a cutscene")]
-    [ActionCategoryAttribute("SLATE")]
+    [Tooltip("Get and save the remaining time of a cutscene")]
+    [ActionCategory("SLATE")]
     public class GetRemainingTime : FsmStateAction
     {
 
-        [RequiredFieldAttribute]
+        [RequiredField]
         [CheckForComponent(typeof(Cutscene))]
         public FsmGameObject cutsceneGameObject;
-        [RequiredFieldAttribute]
-        [UIHintAttribute(UIHint.Variable)]
+        [RequiredField]
+        [UIHint(UIHint.Variable)]
         public FsmFloat storeResult;
         public bool everyFrame;
         private Cutscene cutscene;
