@@ -20,7 +20,7 @@ namespace HutongGames.PlayMaker
     public class TooltipAttribute : Attribute { public TooltipAttribute(string text) { } }
     public class ActionCategoryAttribute : Attribute { public ActionCategoryAttribute(string category) { } }
     public class RequiredFieldAttribute : Attribute { }
-    public class CheckForComponent : Attribute { public CheckForComponent(Type type) { } }
+    public class CheckForComponentAttribute : Attribute { public CheckForComponentAttribute(Type type) { } }
     public class UIHintAttribute : Attribute { public UIHintAttribute(UIHint hint) { } }
     public class FsmGameObject { public UnityEngine.GameObject Value; }
     public class FsmFloat { public float Value; }
